@@ -42,7 +42,7 @@ namespace System.Management
 		public ManagementObjectCollection Get()
 		{
 			string path = Environment.GetEnvironmentVariable("WMI_REPOSITORY");
-			List<ManagementObject> objects = (path == null ? new string[0] : File.ReadAllLines(path)).Where(line => line.Trim() != "").Select(line => new ManagementObject(line)).ToList();
+			List<ManagementObject> objects = (path == null ? new string[0] : File.ReadAllLines(path)).Select(line => new ManagementObject(line)).ToList();
 			ManagementObjectCollection result = new ManagementObjectCollection();
 			Match select = Regex.Match(this.m_queryString, @"^SELECT \* FROM (\w+) WHERE (\w+) = '(.*)'$");
 			Match associators = Regex.Match(this.m_queryString, @"^ASSOCIATORS OF \{\w+\.DeviceID='(.*)'\} WHERE AssocClass = (\w+)$");

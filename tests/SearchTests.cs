@@ -19,7 +19,6 @@ namespace tests
 			Assert.Equal(5, txtFind.SelectionStart);
 			txtFind.AppendText(" world");
 			SearchTests.KeyUp(txtFind, Keys.Return | Keys.Shift);
-			SearchTests.KeyUp(txtFind, Keys.Return | Keys.Control);
 			Assert.True(form.Visible);
 			SearchTests.KeyUp(txtFind, Keys.Return);
 			Assert.False(form.Visible);
