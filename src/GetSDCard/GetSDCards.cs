@@ -15,30 +15,27 @@ namespace GetSDCard
 		{
 			List<GetSDCards.Card> list = new List<GetSDCards.Card>();
 			// Exact caption match: only drives reporting this generic caption are listed.
-			string queryString = "SELECT * FROM Win32_DiskDrive WHERE Caption = 'Generic Mass-Storage USB Device'";
-			using (ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(queryString))
+			string diskQuery = "SELECT * FROM Win32_DiskDrive WHERE Caption = 'Generic Mass-Storage USB Device'";
+			using (ManagementObjectSearcher diskSearcher = new ManagementObjectSearcher(diskQuery))
 			{
-				ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
-				foreach (ManagementObject managementObject in managementObjectCollection)
+				foreach (ManagementObject disk in diskSearcher.Get())
 				{
 					// Walks each disk to its partitions and then to their logical disks, so a disk
 					// with no partition or no mounted volume adds no card.
-					string queryString2 = string.Format("ASSOCIATORS OF {{Win32_DiskDrive.DeviceID='{0}'}} WHERE AssocClass = Win32_DiskDriveToDiskPartition", managementObject["DeviceID"]);
-					using (ManagementObjectSearcher managementObjectSearcher2 = new ManagementObjectSearcher(queryString2))
+					string partitionQuery = string.Format("ASSOCIATORS OF {{Win32_DiskDrive.DeviceID='{0}'}} WHERE AssocClass = Win32_DiskDriveToDiskPartition", disk["DeviceID"]);
+					using (ManagementObjectSearcher partitionSearcher = new ManagementObjectSearcher(partitionQuery))
 					{
-						ManagementObjectCollection managementObjectCollection2 = managementObjectSearcher2.Get();
-						foreach (ManagementObject managementObject2 in managementObjectCollection2)
+						foreach (ManagementObject partition in partitionSearcher.Get())
 						{
-							string queryString3 = string.Format("ASSOCIATORS OF {{Win32_DiskPartition.DeviceID='{0}'}} WHERE AssocClass = Win32_LogicalDiskToPartition", managementObject2["DeviceID"]);
-							using (ManagementObjectSearcher managementObjectSearcher3 = new ManagementObjectSearcher(queryString3))
+							string logicalDiskQuery = string.Format("ASSOCIATORS OF {{Win32_DiskPartition.DeviceID='{0}'}} WHERE AssocClass = Win32_LogicalDiskToPartition", partition["DeviceID"]);
+							using (ManagementObjectSearcher logicalDiskSearcher = new ManagementObjectSearcher(logicalDiskQuery))
 							{
-								ManagementObjectCollection managementObjectCollection3 = managementObjectSearcher3.Get();
-								foreach (ManagementObject managementObject3 in managementObjectCollection3)
+								foreach (ManagementObject logicalDisk in logicalDiskSearcher.Get())
 								{
 									// One card per volume, so a reader with two volumes appears
 									// twice with the same Name. Formatting with "{0}" turns a null
 									// property into an empty string.
-									list.Add(new GetSDCards.Card(string.Format("{0}", managementObject3["DeviceID"]), string.Format("{0}", managementObject["Caption"]), string.Format("{0}", managementObject3["VolumeName"])));
+									list.Add(new GetSDCards.Card(string.Format("{0}", logicalDisk["DeviceID"]), string.Format("{0}", disk["Caption"]), string.Format("{0}", logicalDisk["VolumeName"])));
 								}
 							}
 						}
