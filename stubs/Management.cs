@@ -29,9 +29,6 @@ namespace System.Management
 			}
 		}
 	}
-	public class ManagementObjectCollection : List<ManagementObject>
-	{
-	}
 	public class ManagementObjectSearcher : IDisposable
 	{
 		private string m_queryString;
@@ -39,11 +36,11 @@ namespace System.Management
 		{
 			this.m_queryString = queryString;
 		}
-		public ManagementObjectCollection Get()
+		public List<ManagementObject> Get()
 		{
 			string path = Environment.GetEnvironmentVariable("WMI_REPOSITORY");
 			List<ManagementObject> objects = (path == null ? new string[0] : File.ReadAllLines(path)).Select(line => new ManagementObject(line)).ToList();
-			ManagementObjectCollection result = new ManagementObjectCollection();
+			List<ManagementObject> result = new List<ManagementObject>();
 			Match select = Regex.Match(this.m_queryString, @"^SELECT \* FROM (\w+) WHERE (\w+) = '(.*)'$");
 			Match associators = Regex.Match(this.m_queryString, @"^ASSOCIATORS OF \{\w+\.DeviceID='(.*)'\} WHERE AssocClass = (\w+)$");
 			if (select.Success)
